@@ -1,0 +1,186 @@
+using UnityEngine;
+using System.Collections;
+
+public class TestRandom : MonoBehaviour {
+
+	/// <summary>
+	/// Static, so the same word list is shared by every instance and across scene loads.
+	/// </summary>
+	public static ArrayList a = new ArrayList() { "ha'ha","he'he","huh'u","hihi","hoho"};
+	/// <summary>
+	/// Static, so words already drawn stay excluded until the process ends.
+	/// </summary>
+	private static ArrayList randList = new ArrayList();
+	private bool timeU = true;
+	private TimeManager timeM;
+	
+	private bool correct;
+	private bool pass;
+	
+	private int firstInd;
+	private int temp;
+	
+	private int countCorr;
+	private int countAll;
+	
+	
+	void Start () {
+		timeM = GameObject.Find("TimeText").GetComponent<TimeManager>();
+		StartCoroutine(StartUp(3f));
+		// Overwrites the shared countdown, which starts at 60 in TimeManager.
+		TimeManager.timeLeft = 15;
+		
+		
+	}
+	
+	
+	void FixedUpdate () {
+		
+		// Input is only sampled while the timer runs; otherwise the previous frame's flags are
+		// kept.
+		if(timeM.enabled)
+		{
+			correct = Input.GetButtonDown("Fire1");
+			pass = Input.GetButtonDown("Fire2");
+		}
+		
+		// getTime truncates, so the round ends once under one second remains, not at zero.
+		if(TimeManager.getTime() > 0) {
+			timeU = false;
+		}else {
+			timeU = true;
+		}
+		
+		if (timeU == false)
+		{
+			
+			if (correct == true)
+			{
+				if(temp != -1)
+				{
+					StartCoroutine(Correct());
+				}
+				
+				
+				if(temp == -1)
+				{
+					gameObject.GetComponent<TextMesh>().text = "Completed all!";
+				}
+				
+			}
+			
+			else if (pass == true)
+			{
+				if(temp != -1)
+				{
+					StartCoroutine(Pass());
+				}
+				
+				if(temp == -1)
+				{
+					gameObject.GetComponent<TextMesh>().text = "Completed all!";
+					timeM.enabled = false;
+				}	
+			}
+		}
+		
+		else
+		{
+			gameObject.GetComponent<TextMesh>().text = "Time's up!";
+			
+		}
+	}
+	
+	
+	IEnumerator Correct()
+	{
+		
+		countCorr++;
+		gameObject.GetComponent<TextMesh>().text = "Correct!";
+		yield return new WaitForSeconds(1f);
+		
+		// Draws the next unused index; -1 means every word has been shown.
+		temp = NewNumber(a.Count-1);
+		if(temp != - 1)
+		{	
+			gameObject.GetComponent<TextMesh>().text = "" + a[temp];
+		}
+		
+		if(temp == -1)
+		{
+			gameObject.GetComponent<TextMesh>().text = "Completed all!";
+			timeM.enabled = false;
+		}
+		
+	}
+	
+	private IEnumerator Pass()
+	{
+		gameObject.GetComponent<TextMesh>().text = "Pass";
+		yield return new WaitForSeconds(1f);
+		
+		temp = NewNumber(a.Count-1);
+		if(temp != - 1){
+			gameObject.GetComponent<TextMesh>().text = "" + a[temp];
+			}
+		if(temp == -1)
+		{
+			gameObject.GetComponent<TextMesh>().text = "Completed all!";
+			timeM.enabled = false;
+		}
+		
+		
+		}
+	
+	
+	private  IEnumerator StartUp(float aa)
+	{
+		gameObject.GetComponent<TextMesh>().text = "Category:\n Random";
+		
+		
+		yield return new WaitForSeconds(aa);
+		int i = 2;
+		while(i >0){
+			gameObject.GetComponent<TextMesh>().text = "Game will start in " + i;
+			
+			yield return new WaitForSeconds(1f);
+			
+			i--;
+		}
+		timeM.enabled = true;
+		firstInd = NewNumber(a.Count-1);
+		gameObject.GetComponent<TextMesh>().text = "" + a[firstInd];	
+		
+		
+		
+		
+	}
+	
+	/// <summary>
+	/// Returns a random index in 0..r not drawn before, or -1 once r+1 have been drawn. With r=4
+	/// the sixth call returns -1 without looping.
+	/// </summary>
+	private int NewNumber(int r)
+	{
+		int n = -1;
+		// Retries on repeats, so draws near the end of the list may take many tries.
+		while(n == -1 && countAll!=r+1)
+		{
+			n= Random.Range(0, r+1);
+			if(!randList.Contains(n))
+			{
+				randList.Add(n);
+				countAll++;
+			}
+			else
+			{
+				n = -1;
+			}
+				
+		}
+		Debug.Log("New "+n);
+		Debug.Log("countAll "+countAll);
+		return n;
+	}
+
+}
