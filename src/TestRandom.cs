@@ -8,7 +8,7 @@ public class TestRandom : MonoBehaviour {
 	/// </summary>
 	public static ArrayList a = new ArrayList() { "ha'ha","he'he","huh'u","hihi","hoho"};
 	/// <summary>
-	/// Static, so words already drawn stay excluded until the process ends.
+	/// Indices already drawn; static, so Start clears it for each opening of the scene.
 	/// </summary>
 	private static ArrayList randList = new ArrayList();
 	private bool timeU = true;
@@ -26,6 +26,7 @@ public class TestRandom : MonoBehaviour {
 	
 	void Start () {
 		timeM = GameObject.Find("TimeText").GetComponent<TimeManager>();
+		randList.Clear();
 		StartCoroutine(StartUp(3f));
 		// Overwrites the shared countdown, which starts at 60 in TimeManager.
 		TimeManager.timeLeft = 15;
