@@ -205,11 +205,6 @@ namespace UnityEngine
 			return Host.prefs.TryGetValue (key, out value) ? value : "";
 		}
 
-		public static bool HasKey (string key)
-		{
-			return Host.prefs.ContainsKey (key);
-		}
-
 		public static void DeleteKey (string key)
 		{
 			Host.prefs.Remove (key);
