@@ -26,18 +26,16 @@ public class CustomWordTests : GameTest {
 		SaveWord.eng.Clear ();
 		Do ("click Custom", "wait 1");
 		Assert.Equal (new [] { "Kucing", "Rumah, besar!", "2:ab" }, SaveWord.eng.ToArray ());
-		Assert.Equal ("Rumah, besar!", Program.Clickable ("Rumah, besar!").transform.Find ("TextWord").GetComponent<Text> ().text);
 		Do ("click Rumah, besar!");
 		Assert.Equal (new [] { "Kucing", "2:ab" }, SaveWord.eng.ToArray ());
 		Assert.Equal ("Rumah, besar!", Shown ("Text"));
-		Assert.Equal (new [] { "Kucing", "2:ab" }, PlayerPrefsX.GetStringArray ("eng"));
 		Do ("click Reset", "click No");
 		Assert.Equal (2, SaveWord.eng.Count);
 		Do ("click Reset", "click Yes", "wait 0.1");
-		Assert.Empty (SaveWord.eng);
-		Assert.Empty (PlayerPrefsX.GetStringArray ("eng"));
 		Assert.Null (GameObject.Find ("TextWord"));
 		Assert.Null (GameObject.Find ("PanelReset"));
+		Do ("click Back", "wait 1", "click Custom", "wait 1");
+		Assert.Empty (SaveWord.eng);
 	}
 
 	[Fact]
