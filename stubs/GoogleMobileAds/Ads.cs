@@ -1,5 +1,5 @@
 // Stand-in of the ad network's plugin (namespace GoogleMobileAds.Api): it serves no ads. A load makes
-// the ad ready; showing and hiding change what is on screen and are written with Debug.Log.
+// the ad ready; a shown interstitial needs a new load. Nothing is drawn: showing and hiding are written with Debug.Log.
 using GoogleMobileAds.Common;
 using UnityEngine;
 
@@ -18,14 +18,7 @@ namespace GoogleMobileAds.Api
 
 	public class AdSize
 	{
-		public static readonly AdSize Banner = new AdSize (320, 50);
-		public readonly int width, height;
-
-		public AdSize (int width, int height)
-		{
-			this.width = width;
-			this.height = height;
-		}
+		public static readonly AdSize Banner = new AdSize ();
 	}
 
 	public class BannerView
@@ -83,10 +76,7 @@ namespace GoogleMobileAds.Api
 	/// </summary>
 	class AdClient : IGoogleMobileAdsBannerClient, IGoogleMobileAdsInterstitialClient
 	{
-		/// <summary>
-		/// Whether an ad is loaded, and whether it is on screen.
-		/// </summary>
-		public bool loaded, shown;
+		bool loaded;
 
 		public void CreateBannerView (string adUnitId, AdSize adSize, AdPosition position)
 		{
@@ -108,13 +98,11 @@ namespace GoogleMobileAds.Api
 
 		public void ShowBannerView ()
 		{
-			shown = true;
 			Debug.Log ("banner shown");
 		}
 
 		public void HideBannerView ()
 		{
-			shown = false;
 			Debug.Log ("banner hidden");
 		}
 
@@ -126,7 +114,6 @@ namespace GoogleMobileAds.Api
 
 		public void DestroyBannerView ()
 		{
-			shown = false;
 		}
 
 		public void DestroyInterstitial ()

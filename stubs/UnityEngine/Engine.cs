@@ -118,18 +118,17 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay (Vector3 position)
 		{
-			return new Ray (position, new Vector3 (0, 0, 1));
+			return new Ray (position);
 		}
 	}
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		public Vector3 origin;
 
-		public Ray (Vector3 origin, Vector3 direction)
+		public Ray (Vector3 origin)
 		{
 			this.origin = origin;
-			this.direction = direction;
 		}
 	}
 
@@ -233,12 +232,8 @@ namespace UnityEngine
 
 	public sealed class Texture2D : Object
 	{
-		public readonly int width, height;
-
 		public Texture2D (int width, int height)
 		{
-			this.width = width;
-			this.height = height;
 		}
 	}
 

@@ -156,13 +156,6 @@ namespace UnityEngine
 		{
 			Host.invokes.Add (new Coroutine (this, methodName, Time.time + time));
 		}
-
-		internal override Component Copy ()
-		{
-			MonoBehaviour copy = (MonoBehaviour) base.Copy ();
-			copy.started = false;
-			return copy;
-		}
 	}
 
 	/// <summary>
