@@ -1,8 +1,11 @@
 // The start: opens scene 0, then takes one command a line from standard input (see README.md) and
 // prints what the screen shows after each.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,6 +14,12 @@ public static class Program {
 	public static void Main () {
 		Scenes.Register ();
 		Host.Clear ();
+		string saved = Path.Combine (AppContext.BaseDirectory, "playerprefs.json");
+		if (File.Exists (saved)) {
+			foreach (KeyValuePair<string, string> pair in JsonSerializer.Deserialize<Dictionary<string, string>> (File.ReadAllText (saved))) {
+				PlayerPrefs.SetString (pair.Key, pair.Value);
+			}
+		}
 		Host.Load (0);
 		Host.Frame ();
 		Print ();
@@ -26,6 +35,7 @@ public static class Program {
 			}
 			Print ();
 		}
+		File.WriteAllText (saved, JsonSerializer.Serialize (Host.prefs));
 	}
 
 	public static void Run (string line) {

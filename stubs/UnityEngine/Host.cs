@@ -24,7 +24,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> destroyed = new List<GameObject> ();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine> ();
 		internal static readonly List<Coroutine> invokes = new List<Coroutine> ();
-		internal static readonly Dictionary<string, string> prefs = new Dictionary<string, string> ();
+		public static readonly Dictionary<string, string> prefs = new Dictionary<string, string> ();
 		internal static int frame, pendingLoad = -1;
 		internal static string scene;
 
