@@ -21,8 +21,8 @@ public class Animal : MonoBehaviour {
 	public static ArrayList betul = new ArrayList ();
 	public static ArrayList salah = new ArrayList ();
 	/// <summary>
-	/// Static, so the last tilt reading carries over into the next round until a frame with no
-	/// touch refreshes it.
+	/// Static, so the last tilt reading carries over into the next round until a frame with the
+	/// timer running refreshes it.
 	/// </summary>
 	private static Vector3 dir = new Vector3(0.0f,0.0f,0.0f);
 	private bool timeU = true;			//time up
@@ -98,26 +98,25 @@ public class Animal : MonoBehaviour {
 		}				//masa untuk bermain game
 
 		if (timeM.enabled == true && timeU == false) {
+			dir.z = Input.acceleration.z;
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
 
-				// A single finished tap on the left half, or a face-down tilt of z <= -0.7, marks
-				// correct; a tap exactly on the midline matches neither side.
-				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == true) || (dir.z <= -0.7 && canTap == tidak)) {
+				// A single finished tap on the left half, or a tilt of z >= 0.7, marks correct; a tap
+				// exactly on the midline matches neither side.
+				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == true) || (dir.z >= 0.7 && canTap == tidak)) {
 					correct = true;
 				} else {
 					correct = false;
 				}
 
-				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == true) || (dir.z >= 0.7 && canTap == tidak)) {
+				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == true) || (dir.z <= -0.7 && canTap == tidak)) {
 					pass = true;
 				} else {
 					pass = false;
 				}
 			} else {
-				// Tilt is sampled only on frames with no touch, and its thresholds differ from the
-				// touch-branch tilt checks.
-				dir.z = Input.acceleration.z;
+				// The tilt thresholds here differ from the touch-branch tilt checks.
 				pass = (dir.z <= -0.9 && canTap == tidak) ? true : false;							//right
 				correct = (dir.z >= 0.6 && canTap == tidak) ? true : false;							//left
 			}
@@ -162,9 +161,8 @@ public class Animal : MonoBehaviour {
 					timeM.enabled = false;
 				}
 			}				//pass
-		} else {
-			// This runs every frame after time up, so GoingToScore may start more than once before
-			// the scene loads.
+		} else if (timeM.enabled) {
+			// This runs once, on the frame time runs out, as it turns the timer off.
 			Handheld.Vibrate();
 			timeM.enabled = false;
 			StartCoroutine(GoingToScore ());
@@ -178,15 +176,15 @@ public class Animal : MonoBehaviour {
 		GameObject go = GameObject.Find ("GameObject");
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer>();
 		renderer.enabled = false;
-		yield return new WaitForSeconds(2f);
 
-		// On time up the unanswered current word is added as passed, unless it is already the last
-		// passed entry.
-		if (salah.Count == 0) {
+		// On time up the unanswered current word is added as passed, unless it is already in
+		// betul or the last passed entry.
+		if (salah.Count == 0 && !betul.Contains (eng [simpan])) {
 			salah.Add (eng [simpan]);
-		}else if(salah.Count > 0 && salah[salah.Count-1] != eng [simpan]){
+		}else if(salah.Count > 0 && salah[salah.Count-1] != eng [simpan] && !betul.Contains (eng [simpan])){
 			salah.Add (eng [simpan]);
 		}
+		yield return new WaitForSeconds(2f);
 		// Scene 13 must be the score scene in the build order; the result lists stay static across
 		// the load.
 		Application.LoadLevel (13);
@@ -214,8 +212,8 @@ public class Animal : MonoBehaviour {
 		Camera.main.backgroundColor = new Color32 (0, 163, 136, 255);
 
 		page.SetActive (false);
-		// canTap stays false for the 1 second feedback, blocking repeated marks from one held tilt
-		// or tap.
+		// canTap stays false for the 1 second feedback and until the phone is upright again,
+		// blocking repeated marks from one held tilt or tap.
 		canTap = false;
 
 		AudioSource.PlayClipAtPoint(clickBetol, this.transform.position);			//muzik 'kita tekan'
@@ -224,6 +222,9 @@ public class Animal : MonoBehaviour {
 		gameObject.GetComponent<Text> ().text = "Correct";								//text di tengah terukir
 
 		yield return new WaitForSeconds(1f);
+		// A held tilt answers only once: the next word waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 
 		gameObject.GetComponent<Text> ().color = new Color32 (40, 125, 125, 255);
 		canTap = true;
@@ -269,6 +270,9 @@ public class Animal : MonoBehaviour {
 		gameObject.GetComponent<Text> ().text = "Pass";									//text di tengah terukir
 
 		yield return new WaitForSeconds(1f);
+		// A held tilt answers only once: the next word waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 
 		gameObject.GetComponent<Text> ().color = new Color32 (40, 125, 125, 255);
 		canTap = true;

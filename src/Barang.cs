@@ -165,15 +165,14 @@ public class Barang : MonoBehaviour {
 	private TimeManager timeM; //masa
 	private GameObject page; //page
 	/// <summary>
-	/// Static and only written in the no-touch branch, so the z value seen while a finger is down
-	/// is the one read on the last frame without a touch.
+	/// Static; Update reads the accelerometer into it on every frame while the timer runs.
 	/// </summary>
 	private static Vector3 dir = new Vector3 (0, 0, 0); //nyimpan sementara variable accelerometer
 	private bool correct; //utk BETOL
 	private bool pass; //utk PASS
 	/// <summary>
-	/// False during the 1 second Correct/Pass transition and before the countdown ends, so a held
-	/// tilt cannot register several answers.
+	/// False during the Correct/Pass transition (1 second, then until the phone is back upright)
+	/// and before the countdown ends, so a held tilt cannot register several answers.
 	/// </summary>
 	private bool canTap; //utk handle bile correct & pass bleh diklik
 	private int firstInd; //utk pnjukkan jawapan pertama
@@ -239,6 +238,7 @@ public class Barang : MonoBehaviour {
 		else
 			timeU = true;
 		if (timeM.enabled && timeU == false) {
+			dir.z = Input.acceleration.z; //baca accelerometer
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
 				// Left half of the screen counts as correct and the right half as pass, only on a
@@ -246,15 +246,14 @@ public class Barang : MonoBehaviour {
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2 && canTap)
 					correct = true;
 				else
-					correct = dir.z <= -0.7 && canTap == trueA;
+					correct = dir.z >= 0.7 && canTap == trueA;
 				
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width/2 && canTap)
 					pass = true;
 				else
-					pass = dir.z >= 0.7 && canTap == trueA;
+					pass = dir.z <= -0.7 && canTap == trueA;
 			} else {
 				// Thresholds differ on each side: z >= 0.6 marks correct and z <= -0.9 marks pass.
-				dir.z = Input.acceleration.z; //baca accelerometer
 				pass = dir.z <= -0.9 && canTap == trueA;
 				correct = dir.z >= 0.6 && canTap == trueA;
 			}
@@ -290,9 +289,9 @@ public class Barang : MonoBehaviour {
 					timeM.enabled = false; //berhenti masa
 				}
 			}
-		} else { //jika masa dah abes
-			// Runs every frame once time is up; GoingToScore may be started several times before
-			// the scene changes.
+		} else if (timeM.enabled) { //jika masa dah abes
+			// Runs once: the timer is turned off here, so later frames do not start GoingToScore
+			// again.
 			Handheld.Vibrate(); //utk getaran telefon
 			timeM.enabled = false; //berhenti masa
 			StartCoroutine(GoingToScore()); //go to highscore
@@ -305,11 +304,11 @@ public class Barang : MonoBehaviour {
 		GameObject go = GameObject.Find ("GameObject");
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer> ();
 		renderer.enabled = false;
-		yield return new WaitForSeconds(2f); //delay 2 sec
-		// Records the unanswered item as passed unless it was already the last pass. For example,
-		// if salah ends with "Fork" and simpan points at "Fork", nothing is added.
-		if(salah.Count==0 || (salah.Count>0 && salah[salah.Count-1]!=eng[simpan]))
+		// Records the item on screen at time up as passed unless it was already answered. For
+		// example, if salah ends with "Fork" and simpan points at "Fork", nothing is added.
+		if(!betul.Contains(eng[simpan]) && (salah.Count==0 || (salah.Count>0 && salah[salah.Count-1]!=eng[simpan])))
 			salah.Add(eng[simpan]);
+		yield return new WaitForSeconds(2f); //delay 2 sec
 		// Scene index 13 is loaded by build index, so reordering the build settings changes where
 		// this goes.
 		Application.LoadLevel(13); //masuk Scene SoalanHabis
@@ -338,6 +337,9 @@ public class Barang : MonoBehaviour {
 		GetComponent<Text> ().color = Color.white; //word "Correct" wujud kat blkg perkataan tu
 		GetComponent<Text> ().text = "Correct"; //word
 		yield return new WaitForSeconds(1f); //delay 1 sec
+		// A held tilt answers only once: the next item waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		GetComponent<Text> ().color = new Color (84.0f/255.0f, 83.0f/255.0f, 51.0f/255.0f); //word lari masuk dlm
 		canTap = true; //on balik
 		page.SetActive(true); //show page
@@ -369,6 +371,9 @@ public class Barang : MonoBehaviour {
 		GetComponent<Text> ().color = Color.white; //word "Pass" wujud kat blkg perkataan tu
 		GetComponent<Text> ().text = "Pass"; //word
 		yield return new WaitForSeconds(1f); //delay 1 sec
+		// A held tilt answers only once: the next item waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		GetComponent<Text> ().color = new Color (84.0f/255.0f, 83.0f/255.0f, 51.0f/255.0f); //word lari masuk dlm
 		canTap = true; //on balik
 		page.SetActive(true); //show page

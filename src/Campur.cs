@@ -128,8 +128,7 @@ public class Campur : MonoBehaviour {
 	private TimeManager timeM; //masa
 	private GameObject page; //page
 	/// <summary>
-	/// Static; only written when no finger is down, so while touching the check uses the z from the
-	/// last frame without a touch.
+	/// Static; Update reads the accelerometer into it on every frame while the timer runs.
 	/// </summary>
 	private static Vector3 dir = new Vector3 (0, 0, 0); //nyimpan sementara variable accelerometer
 	private bool correct; //utk BETOL
@@ -189,23 +188,23 @@ public class Campur : MonoBehaviour {
 		else
 			timeU = true;
 		if (timeM.enabled && timeU == false) {
+			dir.z = Input.acceleration.z; //baca accelerometer
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
 				// A single ended tap on the left half means correct and on the right half means
-				// pass; otherwise the stored tilt is checked.
+				// pass; otherwise the tilt is checked.
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2 && canTap)
 					correct = true;
 				else
-					correct = dir.z <= -0.7 && canTap == trueA;
+					correct = dir.z >= 0.7 && canTap == trueA;
 				
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width/2 && canTap)
 					pass = true;
 				else
-					pass = dir.z >= 0.7 && canTap == trueA;
+					pass = dir.z <= -0.7 && canTap == trueA;
 			} else {
 				// Correct needs z >= 0.6 and pass needs z <= -0.9; the two thresholds are not
 				// symmetric.
-				dir.z = Input.acceleration.z; //baca accelerometer
 				pass = dir.z <= -0.9 && canTap == trueA;
 				correct = dir.z >= 0.6 && canTap == trueA;
 			}
@@ -239,9 +238,9 @@ public class Campur : MonoBehaviour {
 					timeM.enabled = false; //berhenti masa
 				}
 			}
-		} else { //jika masa dah abes
-			// Repeats each frame until the scene changes, so GoingToScore can be started more than
-			// once.
+		} else if (timeM.enabled) { //jika masa dah abes
+			// Runs once: the timer is turned off here, so later frames do not start GoingToScore
+			// again.
 			Handheld.Vibrate(); //utk getaran telefon
 			timeM.enabled = false; //berhenti masa
 			StartCoroutine(GoingToScore()); //go to highscore
@@ -254,11 +253,11 @@ public class Campur : MonoBehaviour {
 		GameObject go = GameObject.Find ("GameObject");
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer> ();
 		renderer.enabled = false;
-		yield return new WaitForSeconds(2f); //delay 2 sec
-		// Adds the picture still showing at timeout as passed unless salah already ends with it;
-		// for example, a pass made on the final frame is not recorded twice.
-		if(salah.Count==0 || (salah.Count>0 && salah[salah.Count-1]!=eng[simpan]))
+		// Adds the picture showing at timeout as passed unless it is in betul or salah already ends
+		// with it; for example, a pass made on the final frame is not recorded twice.
+		if(!betul.Contains(eng[simpan]) && (salah.Count==0 || (salah.Count>0 && salah[salah.Count-1]!=eng[simpan])))
 			salah.Add(eng[simpan]);
+		yield return new WaitForSeconds(2f); //delay 2 sec
 		// Build index 13; changing the scene order in the build settings changes the destination.
 		Application.LoadLevel(13); //masuk Scene SoalanHabis
 	}
@@ -285,6 +284,9 @@ public class Campur : MonoBehaviour {
 		GetComponent<Text> ().color = Color.white; //word "Correct" wujud kat blkg perkataan tu
 		GetComponent<Text> ().text = "Correct"; //word
 		yield return new WaitForSeconds(1f); //delay 1 sec
+		// A held tilt answers only once: the next picture waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		GetComponent<Text> ().color = new Color (40.0f/255.0f, 125.0f/255.0f, 125.0f/255.0f); //word lari masuk dlm
 		canTap = true; //on balik
 		page.SetActive(true); //show page
@@ -317,6 +319,9 @@ public class Campur : MonoBehaviour {
 		GetComponent<Text> ().color = Color.white; //word "Pass" wujud kat blkg perkataan tu
 		GetComponent<Text> ().text = "Pass"; //word
 		yield return new WaitForSeconds(1f); //delay 1 sec
+		// A held tilt answers only once: the next picture waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		GetComponent<Text> ().color = new Color (40.0f/255.0f, 125.0f/255.0f, 125.0f/255.0f); //word lari masuk dlm
 		canTap = true; //on balik
 		page.SetActive(true); //show page

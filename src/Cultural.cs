@@ -100,17 +100,16 @@ public class Cultural : MonoBehaviour {
 		}
 
 		if (timeM.enabled&& !timeU) {
+			dir.z = Input.acceleration.z;
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
 				// Tap on the left half marks correct, right half passes. A tilt seen while
-				// touching uses the last stored z, since dir is only updated when no finger is
-				// down.
-				correct= (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x < Screen.width/2 && canTap)|| dir.z <= -0.7 && canTap == b);
-				pass =  (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x >Screen.width/2 && canTap) || dir.z >= 0.7 && canTap == b);
+				// touching counts the same way as without a touch, at 0.7 either side.
+				correct= (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x < Screen.width/2 && canTap)|| dir.z >= 0.7 && canTap == b);
+				pass =  (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x >Screen.width/2 && canTap) || dir.z <= -0.7 && canTap == b);
 			} else {
 				// Tilting face down (z <= -0.9) passes and face up (z >= 0.6) is correct; the 0.6
 				// and -0.9 limits differ, so one direction needs a steeper tilt.
-				dir.z = Input.acceleration.z;
 				pass = dir.z <= -0.9 && canTap == b;
 				correct=dir.z >= 0.6 && canTap == b;
 			}
@@ -147,9 +146,8 @@ public class Cultural : MonoBehaviour {
 					timeM.enabled=false;
 				}
 			}
-		} else {
-			// This branch runs every frame once time is up, so the vibration and GoingToScore
-			// start again each frame until the scene changes.
+		} else if (timeM.enabled) {
+			// This branch runs once, on the frame time is up, since it turns the timer off.
 			Handheld.Vibrate();
 			timeM.enabled=false;
 			StartCoroutine (GoingToScore ());
@@ -161,12 +159,12 @@ public class Cultural : MonoBehaviour {
 		GameObject go = GameObject.Find("GameObject");
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer> ();
 		renderer.enabled=false;
-		yield return new WaitForSeconds (2);
-		// Adds the term on screen at time-out to the passed list, unless it was just added as the
-		// last pass.
-		if (salah.Count==0 || salah.Count>0 && salah[salah.Count-1]!=eng[simpan]){
+		// Adds the term on screen at time-out to the passed list, unless it is in betul or was
+		// just added as the last pass.
+		if (!betul.Contains(eng[simpan]) && (salah.Count==0 || salah.Count>0 && salah[salah.Count-1]!=eng[simpan])){
 			salah.Add (eng[simpan]);
 		}
+		yield return new WaitForSeconds (2);
 		Application.LoadLevel(13);
 
 	}//eoCoroutine
@@ -188,11 +186,15 @@ public class Cultural : MonoBehaviour {
 		renderer.enabled = false;
 		Camera.main.backgroundColor = new Color(0.0f,0.6392157f,0.53333336f);
 		page.SetActive (false);	
-		// canTap stays false during the 1 s feedback so one tilt or tap is not counted again.
+		// canTap stays false during the 1 s feedback, and until the phone is upright again, so one
+		// tilt or tap is not counted again.
 		canTap = false;
 		AudioSource.PlayClipAtPoint (clickBetol, transform.position);
 		this.gameObject.GetComponent<Text> ().text = "Correct";
 		yield return new WaitForSeconds (1);
+		// A held tilt answers only once: the next term waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		canTap = true;
 		page.SetActive (true);	
 		Camera.main.backgroundColor = Color.cyan;
@@ -226,6 +228,9 @@ public class Cultural : MonoBehaviour {
 		AudioSource.PlayClipAtPoint (clickPass, transform.position);
 		this.gameObject.GetComponent<Text> ().text = "Pass";
 		yield return new WaitForSeconds (1);
+		// A held tilt answers only once: the next term waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		canTap = true;
 		page.SetActive (true);	
 		Camera.main.backgroundColor = Color.cyan;

@@ -161,9 +161,8 @@ public class Food : MonoBehaviour {
 				}
 			}
 
-		} else {
-			// This branch runs every frame while time is zero, so vibration and GoingToScore start
-			// again each frame until the scene changes.
+		} else if (timeM.enabled) {
+			// This branch runs once, on the frame time reaches zero, as it turns the timer off.
 			Handheld.Vibrate();
 			timeM.enabled = false;
 			StartCoroutine (GoingToScore ());
@@ -180,13 +179,13 @@ public class Food : MonoBehaviour {
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer>();
 		renderer.enabled = false;
 
-		yield return new WaitForSeconds (2.0f);
-
-		// Adds the word left on screen to the passed list, unless it was just added as the last
-		// pass.
-		if (salah.Count == 0 || salah.Count>0 && salah[salah.Count-1]!=eng[simpan]) {
+		// Adds the word left on screen to the passed list, unless it is in betul or was just added
+		// as the last pass.
+		if (!betul.Contains (eng [simpan]) && (salah.Count == 0 || salah.Count>0 && salah[salah.Count-1]!=eng[simpan])) {
 			salah.Add (eng [simpan]);
 		}
+
+		yield return new WaitForSeconds (2.0f);
 
 		// Build index 13 is loaded both on time-up and on finishing every word.
 		Application.LoadLevel(13);
@@ -216,7 +215,8 @@ public class Food : MonoBehaviour {
 		
 		page.SetActive (false);
 
-		// canTap stays false through the one-second feedback so a held tilt is not counted again.
+		// canTap stays false through the one-second feedback, and until the phone is upright again,
+		// so a held tilt is not counted again.
 		canTap = false;
 		
 		AudioSource.PlayClipAtPoint (clickBetol, transform.position);
@@ -226,6 +226,9 @@ public class Food : MonoBehaviour {
 		gameObject.GetComponent<Text> ().text = "Correct";
 		
 		yield return new WaitForSeconds (1.0f);
+		// A held tilt answers only once: the next word waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		
 		gameObject.GetComponent<Text> ().color = new Color32 (40, 125, 125, 255);
 		
@@ -278,6 +281,9 @@ public class Food : MonoBehaviour {
 		gameObject.GetComponent<Text> ().text = "Pass";
 		
 		yield return new WaitForSeconds (1.0f);
+		// A held tilt answers only once: the next word waits until the phone is upright again.
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+			yield return null;
 		
 		gameObject.GetComponent<Text> ().color = new Color32 (40, 125, 125, 255);
 		

@@ -299,10 +299,9 @@ public class Movies : MonoBehaviour {
 				}
 			}
 		}
-		else
+		else if(timeM.enabled)
 		{
-			// This branch runs on every frame after time is up, so the vibration and coroutine
-			// start again each frame until the scene loads.
+			// This branch runs once, on the frame time is up, as it turns the timer off.
 			Handheld.Vibrate();
 			timeM.enabled = false;
 			StartCoroutine(GoingToScore());
@@ -316,13 +315,13 @@ public class Movies : MonoBehaviour {
 		SpriteRenderer renderer = go.GetComponent<SpriteRenderer>();
 		renderer.enabled = false;
 		
-		yield return new WaitForSeconds(2f);
-		// Counts the title left on screen as passed unless it is already the last entry, so it is
-		// not added twice.
-		if(salah.Count == 0 || (salah.Count > 0 && salah[salah.Count-1] != eng[simpan]))
+		// Counts the title left on screen as passed unless it is in betul or already the last
+		// entry, so it is not added twice.
+		if(!betul.Contains(eng[simpan]) && (salah.Count == 0 || (salah.Count > 0 && salah[salah.Count-1] != eng[simpan])))
 		{
 			salah.Add(eng[simpan]);
 		}
+		yield return new WaitForSeconds(2f);
         Application.LoadLevel(13);
 	}
 	IEnumerator CompleteAll()
@@ -351,6 +350,8 @@ public class Movies : MonoBehaviour {
 		gameObject.GetComponent<Text>().text = "Correct";
 
 		yield return new WaitForSeconds(1f);
+		// A held tilt answers only once: the next title waits until the phone is upright again.
+		while(Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9) yield return null;
 		canTap = true;
 		page.SetActive(true);
 		Camera.main.backgroundColor = Color.cyan;
@@ -382,6 +383,8 @@ public class Movies : MonoBehaviour {
         gameObject.GetComponent<Text>().text = "Pass";
 
         yield return new WaitForSeconds(1f);
+        // A held tilt answers only once: the next title waits until the phone is upright again.
+        while(Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9) yield return null;
         canTap = true;
         page.SetActive(true);
         Camera.main.backgroundColor = Color.cyan;

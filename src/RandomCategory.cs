@@ -56,20 +56,20 @@ public class RandomCategory : MonoBehaviour {
 			timeU = yes;
 		}
 		if (timeM.enabled == true && timeU == no) {
+			dir.z = Input.acceleration.z;
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == yes) {
 					correct = yes;
 				} else {
-					correct = dir.z <= -0.7 && canTap == yes;
+					correct = dir.z >= 0.7 && canTap == yes;
 				}
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == yes) {
 					pass = yes;
 				} else {
-					pass = dir.z >= 0.7 && canTap == yes;
+					pass = dir.z <= -0.7 && canTap == yes;
 				}
 			} else {
-				dir.z = Input.acceleration.z;
 				pass = dir.z <= -0.9 && canTap == yes;
 				correct = dir.z >= 0.6 && canTap == yes;
 			}
@@ -101,7 +101,7 @@ public class RandomCategory : MonoBehaviour {
 					timeM.enabled = false;
 				}
 			}
-		} else {
+		} else if (timeM.enabled) {
 			Handheld.Vibrate ();
 			timeM.enabled = false;
 			StartCoroutine (GoingToScore ());
@@ -114,10 +114,10 @@ public class RandomCategory : MonoBehaviour {
 		GameObject go = GameObject.Find ("GameObject");
 		SpriteRenderer renderer = go.GetComponent <SpriteRenderer> ();
 		renderer.enabled = false;
-		yield return new WaitForSeconds (2.0f);
-		if (salah.Count == 0 || (salah.Count > 0 && salah [salah.Count-1] != eng [simpan])) {
+		if (!betul.Contains (eng [simpan]) && (salah.Count == 0 || (salah.Count > 0 && salah [salah.Count-1] != eng [simpan]))) {
 			salah.Add (eng [simpan]);
 		}
+		yield return new WaitForSeconds (2.0f);
 		Application.LoadLevel (13);
 	}
 
@@ -143,6 +143,9 @@ public class RandomCategory : MonoBehaviour {
 		gameObject.GetComponent <Text> ().color = Color.white;
 		gameObject.GetComponent <Text> ().text = "Correct";
 		yield return new WaitForSeconds (1.0f);
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9) {
+			yield return null;
+		}
 		gameObject.GetComponent <Text> ().color = Color.white;
 		canTap = true;
 		page.SetActive (true);
@@ -174,6 +177,9 @@ public class RandomCategory : MonoBehaviour {
 		gameObject.GetComponent <Text> ().color = Color.white;
 		gameObject.GetComponent <Text> ().text = "Pass";
 		yield return new WaitForSeconds (1.0f);
+		while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9) {
+			yield return null;
+		}
 		gameObject.GetComponent <Text> ().color = Color.white;
 		canTap = true;
 		page.SetActive (true);

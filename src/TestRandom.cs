@@ -35,10 +35,10 @@ public class TestRandom : MonoBehaviour {
 	}
 	
 	
-	void FixedUpdate () {
+	void Update () {
 		
-		// Input is only sampled while the timer runs; otherwise the previous frame's flags are
-		// kept.
+		// Input is sampled once a frame, as a button press lasts one frame, and only while the
+		// timer runs; otherwise the previous frame's flags are kept.
 		if(timeM.enabled)
 		{
 			correct = Input.GetButtonDown("Fire1");

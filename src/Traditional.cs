@@ -97,6 +97,7 @@ public class Traditional : MonoBehaviour
 
         if (timeM.enabled && timeU == false)
         {
+            dir.z = Input.acceleration.z;
             if (Input.touchCount > 0)
             {
                 Touch touch = Input.GetTouch(0);
@@ -104,23 +105,20 @@ public class Traditional : MonoBehaviour
                 if (touch.phase == TouchPhase.Ended && touch.tapCount == 1
                     && touch.position.x < Screen.width / 2 && canTap == true)
                     correct = true;
-                else if (dir.z <= -0.7 && canTap == gerak)
+                else if (dir.z >= 0.7 && canTap == gerak)
                     correct = true;
                 else correct = false;
 
                 if (touch.phase == TouchPhase.Ended && touch.tapCount == 1
                     && touch.position.x > Screen.width / 2 && canTap == true)
                     pass = true;
-                else if (dir.z >= 0.7 && canTap == hold)
+                else if (dir.z <= -0.7 && canTap == hold)
                     pass = true;
                 else pass = false;
 
             }
             else
             {
-                // Tilt is only read while no finger is down; with a touch, dir.z keeps its last
-                // value.
-                dir.z = Input.acceleration.z;
                 // Face-down tilt (z at or below -0.9) passes and face-up (z at or above 0.6)
                 // guesses; the band between does nothing.
                 if (dir.z <= -0.9 && canTap == gerak)
@@ -184,10 +182,9 @@ public class Traditional : MonoBehaviour
             }
         }
 
-        else
+        else if (timeM.enabled)
         {
-            // Runs every frame after time runs out, so vibration and GoingToScore repeat until the
-            // scene changes.
+            // Runs once, on the frame time runs out, as it turns the timer off.
             Handheld.Vibrate();
             timeM.enabled = false;
 			StartCoroutine(GoingToScore());
@@ -204,15 +201,16 @@ public class Traditional : MonoBehaviour
 		
 		
 		renderer.enabled = false;
-		
-		yield return new WaitForSeconds (2f);
 
-        // Adds the word on screen to the passed list unless it is already the last entry there.
-        if (salah.Count == 0 || (salah.Count > 0 && salah[salah.Count - 1] != eng[simpan]))
+        // Adds the word on screen to the passed list unless it is in betul or already the last
+        // entry there.
+        if (!betul.Contains(eng[simpan]) && (salah.Count == 0 || (salah.Count > 0 && salah[salah.Count - 1] != eng[simpan])))
         {
             salah.Add(eng[simpan]);
         }
 		
+		yield return new WaitForSeconds (2f);
+
 		// Scene 13 is the score screen that reads betul and salah.
 		Application.LoadLevel (13);
 	}
@@ -246,13 +244,16 @@ public class Traditional : MonoBehaviour
 		
 		page.SetActive(false);
 
-        // Blocks tap and tilt input during the one second feedback, so one gesture is not counted
-        // several times.
+        // Blocks tap and tilt input during the one second feedback and until the phone is upright
+        // again, so one gesture is not counted several times.
         canTap = false;
 		AudioSource.PlayClipAtPoint(clickBetol,transform.position);
         gameObject.GetComponent<Text>().text = "Correct";
 
         yield return new WaitForSeconds(1f);
+        // A held tilt answers only once: the next word waits until the phone is upright again.
+        while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+            yield return null;
         canTap = true;
 
 
@@ -293,6 +294,9 @@ public class Traditional : MonoBehaviour
         gameObject.GetComponent<Text>().text = "Pass";
 		
         yield return new WaitForSeconds(1f);
+        // A held tilt answers only once: the next word waits until the phone is upright again.
+        while (Input.acceleration.z >= 0.6 || Input.acceleration.z <= -0.9)
+            yield return null;
         
 		canTap = true;
         

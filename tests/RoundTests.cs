@@ -31,14 +31,28 @@ public class RoundTests : GameTest {
 			Do ("tilt 0 0 1", "tilt 0 0 0", "wait 1.2");
 			string fourth = Shown ("Word");
 			Do ("tilt 0 0 -1", "tilt 0 0 0", "wait 1.2");
-			Assert.Equal (new [] { first, third }, betul.ToArray ());
+			string fifth = Shown ("Word");
+			Do ("tilt 0 0 1", "wait 3", "tilt 0 0 0");
+			Assert.Equal (new [] { first, third, fifth }, betul.ToArray ());
 			Assert.Equal (new [] { second, fourth }, salah.ToArray ());
 			string last = Shown ("Word");
-			Do ("wait 54");
+			Do ("wait 51");
 			Assert.Equal ("Time's up!", Shown ("Word"));
 			Do ("wait 2");
 			Assert.Equal ("score", Scene);
 			Assert.Equal (new [] { second, fourth, last }, salah.ToArray ());
+		}
+	}
+
+	[Fact]
+	public void TiltWithAFingerOnTheScreenCountsAsWithout () {
+		SaveWord.eng.AddRange (new [] { "satu", "dua" });
+		string[] scenes = { "Animal", "Anime", "Cultural", "Sport", "Traditional", "Goods", "Gambar", "PlayRandom" };
+		Type[] scripts = { typeof (Animal), typeof (Anime), typeof (Cultural), typeof (Sport), typeof (Traditional), typeof (Barang), typeof (Campur), typeof (RandomCategory) };
+		for (int i = 0; i < scenes.Length; i++) {
+			Do ("load " + scenes [i], "wait 7", "tilt 0 0 -0.8", "swipe 640 300 640 300", "tilt 0 0 0");
+			Assert.Empty (List (scripts [i], "betul"));
+			Assert.Equal (1, List (scripts [i], "salah").Count);
 		}
 	}
 
