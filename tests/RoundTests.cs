@@ -52,7 +52,7 @@ public class RoundTests : GameTest {
 		for (int i = 0; i < scenes.Length; i++) {
 			Do ("load " + scenes [i], "wait 7", "tilt 0 0 -0.8", "swipe 640 300 640 300", "tilt 0 0 0");
 			Assert.Empty (List (scripts [i], "betul"));
-			Assert.Equal (1, List (scripts [i], "salah").Count);
+			Assert.Single (List (scripts [i], "salah"));
 		}
 	}
 
