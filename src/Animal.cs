@@ -87,8 +87,6 @@ public class Animal : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		bool tidak = true;
-
 		// Time up is rechecked every frame; the else branch keeps firing each frame once time
 		// reaches zero.
 		if (TimeManager.getTime () > 0) {
@@ -104,21 +102,21 @@ public class Animal : MonoBehaviour {
 
 				// A single finished tap on the left half, or a tilt of z >= 0.7, marks correct; a tap
 				// exactly on the midline matches neither side.
-				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == true) || (dir.z >= 0.7 && canTap == tidak)) {
+				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == true) || (dir.z >= 0.7 && canTap == true)) {
 					correct = true;
 				} else {
 					correct = false;
 				}
 
-				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == true) || (dir.z <= -0.7 && canTap == tidak)) {
+				if ((touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == true) || (dir.z <= -0.7 && canTap == true)) {
 					pass = true;
 				} else {
 					pass = false;
 				}
 			} else {
 				// The tilt thresholds here differ from the touch-branch tilt checks.
-				pass = (dir.z <= -0.9 && canTap == tidak) ? true : false;							//right
-				correct = (dir.z >= 0.6 && canTap == tidak) ? true : false;							//left
+				pass = (dir.z <= -0.9 && canTap == true) ? true : false;							//right
+				correct = (dir.z >= 0.6 && canTap == true) ? true : false;							//left
 			}
 		}
 

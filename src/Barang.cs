@@ -231,8 +231,6 @@ public class Barang : MonoBehaviour {
 
 	//fungsi update, dipanggil sekali setiap frame
 	void Update () {
-		// Plain true, compared with canTap so a tilt counts only while taps are allowed.
-		bool trueA = true;
 		if (TimeManager.getTime () > 0)
 			timeU = false;
 		else
@@ -246,16 +244,16 @@ public class Barang : MonoBehaviour {
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2 && canTap)
 					correct = true;
 				else
-					correct = dir.z >= 0.7 && canTap == trueA;
+					correct = dir.z >= 0.7 && canTap == true;
 				
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width/2 && canTap)
 					pass = true;
 				else
-					pass = dir.z <= -0.7 && canTap == trueA;
+					pass = dir.z <= -0.7 && canTap == true;
 			} else {
 				// Thresholds differ on each side: z >= 0.6 marks correct and z <= -0.9 marks pass.
-				pass = dir.z <= -0.9 && canTap == trueA;
-				correct = dir.z >= 0.6 && canTap == trueA;
+				pass = dir.z <= -0.9 && canTap == true;
+				correct = dir.z >= 0.6 && canTap == true;
 			}
 		}
 		

@@ -182,7 +182,6 @@ public class Campur : MonoBehaviour {
 
 	//fungsi update, dipanggil sekali setiap frame
 	void Update () {
-		bool trueA = true;
 		if (TimeManager.getTime () > 0)
 			timeU = false;
 		else
@@ -196,17 +195,17 @@ public class Campur : MonoBehaviour {
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2 && canTap)
 					correct = true;
 				else
-					correct = dir.z >= 0.7 && canTap == trueA;
+					correct = dir.z >= 0.7 && canTap == true;
 				
 				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width/2 && canTap)
 					pass = true;
 				else
-					pass = dir.z <= -0.7 && canTap == trueA;
+					pass = dir.z <= -0.7 && canTap == true;
 			} else {
 				// Correct needs z >= 0.6 and pass needs z <= -0.9; the two thresholds are not
 				// symmetric.
-				pass = dir.z <= -0.9 && canTap == trueA;
-				correct = dir.z >= 0.6 && canTap == trueA;
+				pass = dir.z <= -0.9 && canTap == true;
+				correct = dir.z >= 0.6 && canTap == true;
 			}
 		}
 		

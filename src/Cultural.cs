@@ -90,7 +90,6 @@ public class Cultural : MonoBehaviour {
 	//===================================================================================================
 	// Update is called once per frame
 	void Update () {
-		bool b = true;
 		// timeU becomes true once time reaches zero; it starts true, so the round is treated as
 		// over until the timer has a positive value.
 		if (TimeManager.getTime () > 0) {
@@ -105,13 +104,13 @@ public class Cultural : MonoBehaviour {
 				Touch touch = Input.GetTouch (0);
 				// Tap on the left half marks correct, right half passes. A tilt seen while
 				// touching counts the same way as without a touch, at 0.7 either side.
-				correct= (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x < Screen.width/2 && canTap)|| dir.z >= 0.7 && canTap == b);
-				pass =  (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x >Screen.width/2 && canTap) || dir.z <= -0.7 && canTap == b);
+				correct= (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x < Screen.width/2 && canTap)|| dir.z >= 0.7 && canTap == true);
+				pass =  (touch.phase == TouchPhase.Ended && touch.tapCount==1 && (touch.position.x >Screen.width/2 && canTap) || dir.z <= -0.7 && canTap == true);
 			} else {
 				// Tilting face down (z <= -0.9) passes and face up (z >= 0.6) is correct; the 0.6
 				// and -0.9 limits differ, so one direction needs a steeper tilt.
-				pass = dir.z <= -0.9 && canTap == b;
-				correct=dir.z >= 0.6 && canTap == b;
+				pass = dir.z <= -0.9 && canTap == true;
+				correct=dir.z >= 0.6 && canTap == true;
 			}
 		}
 

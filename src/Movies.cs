@@ -232,7 +232,6 @@ public class Movies : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool x = true;
 		
 		// timeU is true when the timer has hit zero; it is recomputed every frame from
 		// TimeManager.
@@ -248,9 +247,9 @@ public class Movies : MonoBehaviour {
 			
 			// Left half of the screen means guessed, right half means passed. A tap exactly on the
 			// centre line counts as neither.
-			correct = (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2) && (canTap == x);	
+			correct = (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width/2) && (canTap == true);	
 			pass = (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width/2)
-     && (canTap == x);
+     && (canTap == true);
 		}
 		else
 		{
@@ -258,8 +257,8 @@ public class Movies : MonoBehaviour {
 			// With no touch, tilt decides: face down to about -0.9 g passes and face up to about
 			// 0.6 g marks guessed. The thresholds differ, so a small wobble triggers neither.
 			dir.z = Input.acceleration.z;
-			pass = (dir.z <= -0.9) && (canTap == x);
-			correct = (dir.z >= 0.6) && (canTap == x);	
+			pass = (dir.z <= -0.9) && (canTap == true);
+			correct = (dir.z >= 0.6) && (canTap == true);	
 		}
 		}
 		

@@ -48,39 +48,37 @@ public class RandomCategory : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool yes = true;
-		bool no = false;
 		if (TimeManager.getTime () > 0) {
-			timeU = no;
+			timeU = false;
 		} else {
-			timeU = yes;
+			timeU = true;
 		}
-		if (timeM.enabled == true && timeU == no) {
+		if (timeM.enabled == true && timeU == false) {
 			dir.z = Input.acceleration.z;
 			if (Input.touchCount > 0) {
 				Touch touch = Input.GetTouch (0);
-				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == yes) {
-					correct = yes;
+				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x < Screen.width / 2 && canTap == true) {
+					correct = true;
 				} else {
-					correct = dir.z >= 0.7 && canTap == yes;
+					correct = dir.z >= 0.7 && canTap == true;
 				}
-				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == yes) {
-					pass = yes;
+				if (touch.phase == TouchPhase.Ended && touch.tapCount == 1 && touch.position.x > Screen.width / 2 && canTap == true) {
+					pass = true;
 				} else {
-					pass = dir.z <= -0.7 && canTap == yes;
+					pass = dir.z <= -0.7 && canTap == true;
 				}
 			} else {
-				pass = dir.z <= -0.9 && canTap == yes;
-				correct = dir.z >= 0.6 && canTap == yes;
+				pass = dir.z <= -0.9 && canTap == true;
+				correct = dir.z >= 0.6 && canTap == true;
 			}
 		}
 
-		if (timeU == no) {
+		if (timeU == false) {
 			if (TimeManager.getTime () == 10 && countMuzik == 0) {
 				AudioSource.PlayClipAtPoint (countingE, transform.position);
 				countMuzik ++;
 			}
-			if (correct == yes) {
+			if (correct == true) {
 				betul.Add(eng[simpan]);
 				if (temp != -1) {
 					StartCoroutine (Correct ());
@@ -90,7 +88,7 @@ public class RandomCategory : MonoBehaviour {
 					StartCoroutine (CompleteAll ());
 					timeM.enabled = false;
 				}
-			} else if (pass == yes) {
+			} else if (pass == true) {
 				salah.Add(eng[simpan]);
 				if (temp != -1) {
 					StartCoroutine (Pass ());

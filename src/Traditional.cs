@@ -84,8 +84,6 @@ public class Traditional : MonoBehaviour
 
     void Update()
     {
-        // Both stay true, so the tilt branches below just test canTap.
-        bool gerak = true, hold = true;
         if (TimeManager.getTime() > 0)
         {
             timeU = false;
@@ -105,14 +103,14 @@ public class Traditional : MonoBehaviour
                 if (touch.phase == TouchPhase.Ended && touch.tapCount == 1
                     && touch.position.x < Screen.width / 2 && canTap == true)
                     correct = true;
-                else if (dir.z >= 0.7 && canTap == gerak)
+                else if (dir.z >= 0.7 && canTap == true)
                     correct = true;
                 else correct = false;
 
                 if (touch.phase == TouchPhase.Ended && touch.tapCount == 1
                     && touch.position.x > Screen.width / 2 && canTap == true)
                     pass = true;
-                else if (dir.z <= -0.7 && canTap == hold)
+                else if (dir.z <= -0.7 && canTap == true)
                     pass = true;
                 else pass = false;
 
@@ -121,10 +119,10 @@ public class Traditional : MonoBehaviour
             {
                 // Face-down tilt (z at or below -0.9) passes and face-up (z at or above 0.6)
                 // guesses; the band between does nothing.
-                if (dir.z <= -0.9 && canTap == gerak)
+                if (dir.z <= -0.9 && canTap == true)
                     pass = true;
                 else pass = false;
-                if (dir.z >= 0.6 && canTap == hold)
+                if (dir.z >= 0.6 && canTap == true)
                     correct = true;
                 else correct = false;
 
