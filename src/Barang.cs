@@ -197,9 +197,7 @@ public class Barang : MonoBehaviour {
 
 	//fungsi start
 	void Start () {
-		// -1 is Unity's SleepTimeout.NeverSleep, so the screen stays on while the phone is held
-		// still or tilted.
-		Screen.sleepTimeout = -1; //kekalkn screen supaya sentiasa dihidupkn
+		Screen.sleepTimeout = SleepTimeout.NeverSleep; //kekalkn screen supaya sentiasa dihidupkn
 		timeM = GameObject.Find ("TimeText").GetComponent<TimeManager> ();
 		page = GameObject.Find ("page");
 		TimeManager.timeLeft = SetTetapan.masa; //masa diambil dari variable set tetapan masa

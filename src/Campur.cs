@@ -149,7 +149,7 @@ public class Campur : MonoBehaviour {
 
 	//fungsi start
 	void Start () {
-		Screen.sleepTimeout = -1; //kekalkn screen supaya sentiasa dihidupkn
+		Screen.sleepTimeout = SleepTimeout.NeverSleep; //kekalkn screen supaya sentiasa dihidupkn
 		timeM = GameObject.Find ("TimeText").GetComponent<TimeManager> ();
 		page = GameObject.Find ("page");
 		// The countdown length comes from SetTetapan.masa, read once at the start of the round.
