@@ -321,22 +321,22 @@ public class Anime : MonoBehaviour {
 
 	int NewNumber(int r)
 	{
-		int bb = -1;
+		int hasil = -1;
 		// The loop stops once countAll reaches r + 1, so after all r + 1 indices are used it
 		// returns -1 without looping.
-		while (bb == -1 && countAll != r + 1) {
+		while (hasil == -1 && countAll != r + 1) {
 			// Range with int arguments excludes the upper bound, so r + 1 allows index r.
-			bb = UnityEngine.Random.Range(0, r+1);
-			if(randList.Contains(bb) == false)
+			hasil = UnityEngine.Random.Range(0, r+1);
+			if(randList.Contains(hasil) == false)
 			{
-				randList.Add(bb);
+				randList.Add(hasil);
 				countAll++;
 			}
 			else
 			{
-				bb = -1;
+				hasil = -1;
 			}
 		}
-		return bb;
+		return hasil;
 	}
 }

@@ -266,20 +266,20 @@ public class Barang : MonoBehaviour {
 				// The item is recorded before the next index is drawn, because Correct overwrites
 				// simpan after its 1 second delay.
 				betul.Add(eng[simpan]);
-				if(temp != (-1))
+				if(temp != -1)
 					StartCoroutine (Correct ());
 				// temp is -1 only after the previous draw ran out, so the item just answered was
 				// the last one.
-				if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+				if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 					GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 					StartCoroutine(CompleteAll());
 					timeM.enabled = false; //berhenti masa
 				}
 			} else if (pass == true) { //jika PASS
 				salah.Add(eng[simpan]);
-				if(temp != (-1))
+				if(temp != -1)
 					StartCoroutine (Pass ());
-				if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+				if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 					GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 					StartCoroutine(CompleteAll());
 					timeM.enabled = false; //berhenti masa
@@ -346,9 +346,9 @@ public class Barang : MonoBehaviour {
 		simpan = temp;
 		renderer.enabled = true; //render balik page
 		renderer.sprite = sprite;
-		if (temp != (-1))
+		if (temp != -1)
 			GetComponent<Text> ().text = "" + eng [temp];
-		if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
 			timeM.enabled = false; //berhenti masa
@@ -379,9 +379,9 @@ public class Barang : MonoBehaviour {
 		simpan = temp;
 		renderer.enabled = true; //render balik page
 		renderer.sprite = sprite;
-		if (temp != (-1))
+		if (temp != -1)
 			GetComponent<Text> ().text = "" + eng [temp];
-		if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
 			timeM.enabled = false; //berhenti masa
@@ -418,20 +418,20 @@ public class Barang : MonoBehaviour {
 	private int NewNumber(int r) {
 		// -1 is both the "no number yet" sentinel inside the loop and the result once all r+1
 		// indices are used.
-		int xa = (-1);
+		int hasil = -1;
 		// countAll reaching r+1 ends the loop. For example, with 137 items r is 136, and the 138th
 		// call returns -1 without looping forever.
-		while (xa == (-1) && countAll != (r + 1)) {
+		while (hasil == -1 && countAll != r + 1) {
 			// Integer Random.Range excludes the upper bound, so r+1 makes r itself reachable.
-			xa = Random.Range (0, r+1);
+			hasil = Random.Range (0, r+1);
 			// A linear Contains check means the draws get slower as the list fills, since repeats
 			// are redrawn.
-			if (!randList.Contains (xa)) { //jika dlm senarai xda no nitu maka selamat
-				randList.Add (xa);
+			if (!randList.Contains (hasil)) { //jika dlm senarai xda no nitu maka selamat
+				randList.Add (hasil);
 				countAll++;
 			} else //jika dh wujud dlm senarai, ns generate semula no lain
-				xa = (-1);
+				hasil = -1;
 		}
-		return xa;
+		return hasil;
 	}
 }

@@ -220,18 +220,18 @@ public class Campur : MonoBehaviour {
 				// The answer is stored by name before Correct draws the next index, so simpan
 				// still points at the picture that was answered.
 				betul.Add(eng[simpan]);
-				if(temp != (-1))
+				if(temp != -1)
 					StartCoroutine (Correct ());
-				if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+				if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 					GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 					StartCoroutine(CompleteAll());
 					timeM.enabled = false; //berhenti masa
 				}
 			} else if (pass == true) { //jika PASS
 				salah.Add(eng[simpan]);
-				if(temp != (-1))
+				if(temp != -1)
 					StartCoroutine (Pass ());
-				if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+				if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 					GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 					StartCoroutine(CompleteAll());
 					timeM.enabled = false; //berhenti masa
@@ -294,12 +294,12 @@ public class Campur : MonoBehaviour {
 		temp = NewNumber(eng.Count-1); //keluarkan random number
 		simpan = temp;
 		renderer.enabled = true; //render balik page
-		if (temp != (-1))
+		if (temp != -1)
 			sprite = Sprite.Create (images [temp], new Rect (0, 0, 1000, 1000), new Vector2 (0.5f, 0.5f), 100.0f);
 		renderer.sprite = sprite;
-		if (temp != (-1))
+		if (temp != -1)
 			GetComponent<Text> ().text = "" + "";
-		if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
 			timeM.enabled = false; //berhenti masa
@@ -330,12 +330,12 @@ public class Campur : MonoBehaviour {
 		simpan = temp;
 		renderer.enabled = true; //render balik page
 		// Only when an index was drawn; with -1 images[temp] would be out of range.
-		if (temp != (-1))
+		if (temp != -1)
 			sprite = Sprite.Create (images [temp], new Rect (0, 0, 1000, 1000), new Vector2 (0.5f, 0.5f), 100.0f);
 		renderer.sprite = sprite;
-		if (temp != (-1))
+		if (temp != -1)
 			GetComponent<Text> ().text = "" + "";
-		if (temp == (-1)) { //jika dah masuk semua soalan dlm senarai
+		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
 			timeM.enabled = false; //berhenti masa
@@ -373,18 +373,18 @@ public class Campur : MonoBehaviour {
 	//fungsi utk generate number yang unik sebagai index dalam array
 	private int NewNumber(int r) {
 		// -1 means "not drawn yet" and is also returned once every index has been used.
-		int xa = (-1);
+		int hasil = -1;
 		// Stops after r+1 unique draws. For example, with 104 pictures r is 103; the 105th call
 		// returns -1 at once.
-		while (xa == (-1) && countAll != (r + 1)) {
+		while (hasil == -1 && countAll != r + 1) {
 			// The upper bound is exclusive for ints, so r+1 lets index r be chosen.
-			xa = Random.Range (0, r+1);
-			if (!randList.Contains (xa)) { //jika dlm senarai xda no nitu maka selamat
-				randList.Add (xa);
+			hasil = Random.Range (0, r+1);
+			if (!randList.Contains (hasil)) { //jika dlm senarai xda no nitu maka selamat
+				randList.Add (hasil);
 				countAll++;
 			} else //jika dh wujud dlm senarai, ns generate semula no lain
-				xa = (-1);
+				hasil = -1;
 		}
-		return xa;
+		return hasil;
 	}
 }
