@@ -298,7 +298,7 @@ public class Campur : MonoBehaviour {
 			sprite = Sprite.Create (images [temp], new Rect (0, 0, 1000, 1000), new Vector2 (0.5f, 0.5f), 100.0f);
 		renderer.sprite = sprite;
 		if (temp != -1)
-			GetComponent<Text> ().text = "" + "";
+			GetComponent<Text> ().text = "";
 		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
@@ -334,7 +334,7 @@ public class Campur : MonoBehaviour {
 			sprite = Sprite.Create (images [temp], new Rect (0, 0, 1000, 1000), new Vector2 (0.5f, 0.5f), 100.0f);
 		renderer.sprite = sprite;
 		if (temp != -1)
-			GetComponent<Text> ().text = "" + "";
+			GetComponent<Text> ().text = "";
 		if (temp == -1) { //jika dah masuk semua soalan dlm senarai
 			GetComponent<Text> ().text = "Complete!"; //tunjuk Complete! bila dah abes jwp smua
 			StartCoroutine(CompleteAll());
@@ -366,7 +366,7 @@ public class Campur : MonoBehaviour {
 		// needs a texture of at least 1000x1000.
 		sprite = Sprite.Create (images[firstInd] , new Rect (0, 0, 1000, 1000) , new Vector2(0.5f, 0.5f), 100.0f);
 		renderer.sprite = sprite;
-		GetComponent<Text>().text = "" + ""; //kosongkan text, gambar pertama ditunjuk
+		GetComponent<Text>().text = ""; //kosongkan text, gambar pertama ditunjuk
 		simpan = firstInd;
 	}
 
