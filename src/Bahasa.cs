@@ -10,9 +10,9 @@ public class Bahasa : MonoBehaviour {
 	void Start () 
 	{
 		// The ad manager is optional; if the object is absent, no ads are requested.
-		GameObject gameObject = GameObject.Find("AdmobManager");
-		if (gameObject != null) {
-			admobManager = gameObject.GetComponent<GoogleMobileAdsManager>();
+		GameObject manager = GameObject.Find("AdmobManager");
+		if (manager != null) {
+			admobManager = manager.GetComponent<GoogleMobileAdsManager>();
 			admobManager.RequestInterstitial();
 			admobManager.RequestBanner();
 			admobManager.bannerView.Hide ();
