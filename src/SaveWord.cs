@@ -71,17 +71,16 @@ public class SaveWord : MonoBehaviour {
 			newButton.GetComponent <RectTransform> ().anchoredPosition = new Vector2 (0, - (i) * (buttonWord.GetComponent <RectTransform> ().sizeDelta.y - 6));
 			int index = i;
 			Button delWord = newButton.GetComponent <Button> ();
-			GameObject textButton1 = newButton.transform.Find ("TextWord").gameObject;
-			string textButton2 = textButton1.GetComponent <Text> ().text;
-			delWord.onClick.AddListener (() => DeleteWord (textButton2, index));
+			string word = textButton.GetComponent <Text> ().text;
+			delWord.onClick.AddListener (() => DeleteWord (word, index));
 		}
 		float x = buttonWord.GetComponent <RectTransform> ().sizeDelta.x; 
 		float y = buttonWord.GetComponent <RectTransform> ().sizeDelta.y;
 		buttonWordParent.GetComponent <RectTransform> ().sizeDelta = new Vector2 (x, y * words.Length);
 	}
 	
-	public void DeleteWord (string textButton, int index) {
-		inputWord.transform.parent.GetComponent <InputField> ().text = textButton;
+	public void DeleteWord (string word, int index) {
+		inputWord.transform.parent.GetComponent <InputField> ().text = word;
 		eng.RemoveAt (index);
 		words = (string[]) eng.ToArray (typeof (string));
 		PlayerPrefsX.SetStringArray ("eng", words);
