@@ -6,7 +6,7 @@ public class TestRandom : MonoBehaviour {
 	/// <summary>
 	/// Static, so the same word list is shared by every instance and across scene loads.
 	/// </summary>
-	public static ArrayList a = new ArrayList() { "ha'ha","he'he","huh'u","hihi","hoho"};
+	public static ArrayList eng = new ArrayList() { "ha'ha","he'he","huh'u","hihi","hoho"};
 	/// <summary>
 	/// Indices already drawn; static, so Start clears it for each opening of the scene.
 	/// </summary>
@@ -101,10 +101,10 @@ public class TestRandom : MonoBehaviour {
 		yield return new WaitForSeconds(1f);
 		
 		// Draws the next unused index; -1 means every word has been shown.
-		temp = NewNumber(a.Count-1);
+		temp = NewNumber(eng.Count-1);
 		if(temp != - 1)
 		{	
-			gameObject.GetComponent<TextMesh>().text = "" + a[temp];
+			gameObject.GetComponent<TextMesh>().text = "" + eng[temp];
 		}
 		
 		if(temp == -1)
@@ -120,9 +120,9 @@ public class TestRandom : MonoBehaviour {
 		gameObject.GetComponent<TextMesh>().text = "Pass";
 		yield return new WaitForSeconds(1f);
 		
-		temp = NewNumber(a.Count-1);
+		temp = NewNumber(eng.Count-1);
 		if(temp != - 1){
-			gameObject.GetComponent<TextMesh>().text = "" + a[temp];
+			gameObject.GetComponent<TextMesh>().text = "" + eng[temp];
 			}
 		if(temp == -1)
 		{
@@ -149,8 +149,8 @@ public class TestRandom : MonoBehaviour {
 			i--;
 		}
 		timeM.enabled = true;
-		firstInd = NewNumber(a.Count-1);
-		gameObject.GetComponent<TextMesh>().text = "" + a[firstInd];	
+		firstInd = NewNumber(eng.Count-1);
+		gameObject.GetComponent<TextMesh>().text = "" + eng[firstInd];	
 		
 		
 		

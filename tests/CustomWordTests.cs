@@ -75,11 +75,11 @@ public class TestSceneTests : GameTest {
 	public async Task TrialRoundTakesFire1AndFire2AndOpensAgain () {
 		Do ("load TestRandom", "wait 5");
 		string word = Shown ("Word");
-		Assert.True (TestRandom.a.Contains (word));
+		Assert.True (TestRandom.eng.Contains (word));
 		Do ("button Fire1");
 		Assert.Equal ("Correct!", Shown ("Word"));
 		Do ("wait 1.1");
-		Assert.True (TestRandom.a.Contains (Shown ("Word")));
+		Assert.True (TestRandom.eng.Contains (Shown ("Word")));
 		Assert.NotEqual (word, Shown ("Word"));
 		Do ("button Fire2");
 		Assert.Equal ("Pass", Shown ("Word"));
@@ -87,7 +87,7 @@ public class TestSceneTests : GameTest {
 		Assert.Equal ("Completed all!", Shown ("Word"));
 		Task reopen = Task.Run (() => Do ("load TestRandom", "wait 5"));
 		Assert.Same (reopen, await Task.WhenAny (reopen, Task.Delay (10000)));
-		Assert.True (TestRandom.a.Contains (Shown ("Word")));
+		Assert.True (TestRandom.eng.Contains (Shown ("Word")));
 	}
 
 	[Fact]
