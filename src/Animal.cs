@@ -296,11 +296,11 @@ public class Animal : MonoBehaviour {
 		}
 	}
 
-	IEnumerator StartUp(float aa)
+	IEnumerator StartUp(float delay)
 	{
 		gameObject.GetComponent<Text> ().text = "Animals";							//untuk permulaan
 
-		yield return new WaitForSeconds (aa);
+		yield return new WaitForSeconds (delay);
 		AudioSource.PlayClipAtPoint(counting, this.transform.position);				//'ticking of game' audio
 
 		int time = 5;

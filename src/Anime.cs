@@ -289,11 +289,11 @@ public class Anime : MonoBehaviour {
 		}
 	}
 
-	IEnumerator StartUp(float aa)
+	IEnumerator StartUp(float delay)
 	{
 		gameObject.GetComponent<Text> ().text = "Anime & Cartoon";					//untuk permulaan
 
-		yield return new WaitForSeconds (aa);
+		yield return new WaitForSeconds (delay);
 		AudioSource.PlayClipAtPoint(counting, this.transform.position);				//'ticking of game' audio
 
 		int time = 5;

@@ -389,11 +389,11 @@ public class Barang : MonoBehaviour {
 	}
 
 	//fungsi StartUp
-	IEnumerator StartUp(float aa) { //nk tunjuk countdown
+	IEnumerator StartUp(float delay) { //nk tunjuk countdown
 		GetComponent<Text> ().text = "Goods"; //nama kategori
-		// aa is 1.5 from Start; the category name stays on screen for that time before the
+		// delay is 1.5 from Start; the category name stays on screen for that time before the
 		// countdown begins.
-		yield return new WaitForSeconds(aa); //tunggu selama 1.5 saat pastu baru start coundown, sebab nk transition
+		yield return new WaitForSeconds(delay); //tunggu selama 1.5 saat pastu baru start coundown, sebab nk transition
 		AudioSource.PlayClipAtPoint(counting, transform.position);
 		for (int i = 5; i > 0; i--) {
 			GetComponent<Text> ().text = "Get ready\n" + i; //keluarkan countdown 5 4 3 2 1

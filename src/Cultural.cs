@@ -247,11 +247,11 @@ public class Cultural : MonoBehaviour {
 		}
 }//eor
 //===================================================================================================
-	private IEnumerator StartUp(float aa)
+	private IEnumerator StartUp(float delay)
 	{
 		//===========================keluarkan benda+++++++++++++++++++++++++++++++++++++++++===================
 		this.gameObject.GetComponent<Text> ().text = "Culture";
-		yield return new WaitForSeconds(aa);
+		yield return new WaitForSeconds(delay);
 		AudioSource.PlayClipAtPoint (counting, transform.position);
 		// Five-second countdown after the 1.5 s title, so input and timer begin about 6.5 s after
 		// Start.

@@ -315,15 +315,15 @@ public class Food : MonoBehaviour {
 
 	}
 
-	IEnumerator StartUp (float aa) {
+	IEnumerator StartUp (float delay) {
 		
 		gameObject.GetComponent<Text> ().text = "Foods &\n Fruits";
 		
-		yield return new WaitForSeconds (aa);
+		yield return new WaitForSeconds (delay);
 		
 		AudioSource.PlayClipAtPoint (counting, transform.position);
 		
-		// Countdown 5, 4, 3, 2, 1 at one second each after the aa-second title delay; input stays
+		// Countdown 5, 4, 3, 2, 1 at one second each after the title delay; input stays
 		// off until it ends.
 		for (int i=5; i>0; i--) {
 			gameObject.GetComponent<Text> ().text = "Get ready\n"+i;

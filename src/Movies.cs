@@ -401,12 +401,12 @@ public class Movies : MonoBehaviour {
     }
 	
 	
-	IEnumerator StartUp(float aa)
+	IEnumerator StartUp(float delay)
 
 	
 	{
         gameObject.GetComponent<Text>().text = "Movies";
-		yield return new WaitForSeconds(aa);
+		yield return new WaitForSeconds(delay);
         
         AudioSource.PlayClipAtPoint(counting, transform.position);
 		int i;

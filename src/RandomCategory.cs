@@ -196,9 +196,9 @@ public class RandomCategory : MonoBehaviour {
 		}
 	}
 	
-	IEnumerator StartUp (float aa) {
+	IEnumerator StartUp (float delay) {
 		gameObject.GetComponent <Text> ().text = "Random";
-		yield return new WaitForSeconds (aa);
+		yield return new WaitForSeconds (delay);
 		AudioSource.PlayClipAtPoint (counting, transform.position);
 		for (int i = 5; i > 0; i--) {
 			gameObject.GetComponent <Text> ().text = "Get ready\n" + i;

@@ -247,9 +247,9 @@ public class Sport : MonoBehaviour {
 		}
 	}
 	
-	IEnumerator StartUp (float aa) {
+	IEnumerator StartUp (float delay) {
 		gameObject.GetComponent <Text> ().text = "Sports";
-		yield return new WaitForSeconds (aa);
+		yield return new WaitForSeconds (delay);
 		AudioSource.PlayClipAtPoint (counting, transform.position);
 		for (int i = 5; i > 0; i--) {
 			gameObject.GetComponent <Text> ().text = "Get ready\n" + i;

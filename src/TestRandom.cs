@@ -134,12 +134,12 @@ public class TestRandom : MonoBehaviour {
 		}
 	
 	
-	private  IEnumerator StartUp(float aa)
+	private  IEnumerator StartUp(float delay)
 	{
 		gameObject.GetComponent<TextMesh>().text = "Category:\n Random";
 		
 		
-		yield return new WaitForSeconds(aa);
+		yield return new WaitForSeconds(delay);
 		int i = 2;
 		while(i >0){
 			gameObject.GetComponent<TextMesh>().text = "Game will start in " + i;

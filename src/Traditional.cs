@@ -322,11 +322,11 @@ public class Traditional : MonoBehaviour
 
 
 
-    private IEnumerator StartUp(float aa)
+    private IEnumerator StartUp(float delay)
     {
         gameObject.GetComponent<Text>().text = "Traditional\nGames";
 
-        yield return new WaitForSeconds(aa);
+        yield return new WaitForSeconds(delay);
 		
 		// Timer and input stay disabled through the title pause and the five second countdown.
 		AudioSource.PlayClipAtPoint(counting,transform.position);
