@@ -232,7 +232,6 @@ public class Movies : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
 		// timeU is true when the timer has hit zero; it is recomputed every frame from
 		// TimeManager.
 		if(TimeManager.getTime() > 0) timeU = false;
